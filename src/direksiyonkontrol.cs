@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class direksiyonkontrol : MonoBehaviour
+{
+	public void Start () {
+
+	}
+
+	public void Update () {
+
+	}
+}
