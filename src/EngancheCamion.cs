@@ -46,10 +46,8 @@ public void OnTriggerExit(Collider other){
 
 if(collider.tag == "EngancheCamion" && other.tag == "EngancheAcoplado" && !enganchado){
 	guiEnganche.enabled = false;
-}
-	// This is cleared on every exit, even when the tags do not match, so any collider leaving the
-	// trigger blocks hooking up.
 	permitirEnganchar = false;
+}
 }
 
 public void Enganchar(){
