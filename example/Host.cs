@@ -36,15 +36,17 @@ public class Host
             case "screen": Screen.width = (int)F(1); Screen.height = (int)F(2); break;
             case "wait": Run(F(1)); break;
             case "tap": Press(Centre(a[1])); Release(); break;
-            case "hold": Press(Centre(a[1])); Run(F(2) - Time.deltaTime); Release(); break;
+            case "hold":
+                Press(Centre(a[1]));
+                if (a.Length > 2) { Run(F(2) - Time.deltaTime); Release(); }
+                break;
             case "turn": Turn(a[1], F(2)); break;
             case "release": Release(); break;
             case "click": Press(new Vector2(F(1), Screen.height - F(2))); Release(); break;
             case "key":
                 Input.keys.Add(Enum.Parse<KeyCode>(a[1]));
-                Run(a.Length > 2 ? F(2) : Time.deltaTime);
-                Input.keys.Clear();
                 Frame();
+                if (a.Length > 2) { Run(F(2) - Time.deltaTime); Release(); }
                 break;
             case "axis": Input.axes[a[1]] = F(2); break;
             case "speed": Truck().rigidbody.velocity = Truck().transform.rotation * Vector3.forward * F(1); break;
@@ -68,18 +70,19 @@ public class Host
 
     static GameObject Find(string name) => GameObject.Find(name) ?? throw new ArgumentException("no object named " + name);
     static Collider Collider(string name) => Find(name).GetComponent<Collider>() ?? throw new ArgumentException(name + " has no collider");
+    static GUITexture Texture(string name) => Find(name).GetComponent<GUITexture>() ?? throw new ArgumentException(name + " has no texture");
     static CamionManejo Truck() => Engine.objects.Select(o => o.GetComponent<CamionManejo>()).First(c => c != null);
 
     static Vector2 Centre(string name)
     {
-        Rect r = Find(name).GetComponent<GUITexture>().pixelInset;
+        Rect r = Texture(name).pixelInset;
         return new Vector2(r.x + r.width / 2, r.y + r.height / 2);
     }
 
     /// <summary>A finger turns round the centre of the named texture by the given degrees (counter-clockwise positive) and stays on it.</summary>
     void Turn(string name, float degrees)
     {
-        Rect r = Find(name).GetComponent<GUITexture>().pixelInset;
+        Rect r = Texture(name).pixelInset;
         Vector2 c = Centre(name);
         float radius = r.height / 3;
         Finger f = Press(new Vector2(c.x, c.y + radius));
@@ -104,6 +107,7 @@ public class Host
     void Release()
     {
         fingers.Clear();
+        Input.keys.Clear();
         Frame();
     }
 

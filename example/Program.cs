@@ -12,7 +12,7 @@ while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
     {
         if (!host.Do(line)) Console.WriteLine("unknown command: " + line);
     }
-    catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException)
+    catch (Exception e)
     {
         Console.WriteLine(e.Message);
     }

@@ -151,12 +151,12 @@ public class LevelTests
     [Fact]
     public void EscapeAsksBeforeLeavingTheLevel()
     {
-        Play("scene level_1", "key Escape");
+        Play("scene level_1", "key Escape 0.02");
         Assert.Contains(GUI.drawn, d => d.Contains("ARE YOU SURE YOU WANT TO"));
         Play("click 600 420", "wait 1");
         Assert.DoesNotContain(GUI.drawn, d => d.Contains("YES"));
         Assert.Equal("59", Get<GUIText>("TimerLabel").text);
-        Play("key Escape", "click 600 320");
+        Play("key Escape 0.02", "click 600 320");
         Assert.Equal("anasayfa", Application.loadedLevelName);
     }
 

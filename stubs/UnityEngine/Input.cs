@@ -29,7 +29,7 @@ namespace UnityEngine
 
         public static float GetAxis(string axisName)
         {
-            if (axes.TryGetValue(axisName, out float value)) return value;
+            if (axes.TryGetValue(axisName, out float value) && value != 0) return value;
             if (axisName == "Horizontal") return (GetKey(KeyCode.RightArrow) ? 1 : 0) - (GetKey(KeyCode.LeftArrow) ? 1 : 0);
             if (axisName == "Vertical") return (GetKey(KeyCode.UpArrow) ? 1 : 0) - (GetKey(KeyCode.DownArrow) ? 1 : 0);
             return 0;
