@@ -11,7 +11,7 @@ public class ortala : MonoBehaviour
 
 	public void Start () {
 	if (CheckForInternetConnection() == false){
-		Application.LoadLevel("anasayfaa");
+		Application.LoadLevel("anasayfa");
 		}
 		
 		else {
