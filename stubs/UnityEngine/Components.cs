@@ -94,13 +94,13 @@ namespace UnityEngine
         public static void Log(object message) { Console.WriteLine(message); }
     }
 
-    /// <summary>Fetches over HTTP for real (the http_proxy setting applies), at once rather than in the background.</summary>
+    /// <summary>Fetches over HTTP for real (the http_proxy setting applies), at once rather than in the background;
+    /// a coroutine that yields it goes on in the next frame.</summary>
     public class WWW
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         public readonly string url, text = "", error;
         readonly byte[] bytes;
-        public bool isDone => true;
 
         public WWW(string url)
         {

@@ -11,7 +11,7 @@ namespace UnityEngine
     public static class Engine
     {
         public class Invocation { public MonoBehaviour owner; public string method; public float due, rate; }
-        class Routine { public MonoBehaviour owner; public IEnumerator body; public float due; public WWW wait; }
+        class Routine { public IEnumerator body; public float due; }
 
         public static readonly List<GameObject> objects = new List<GameObject>();
         public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
@@ -42,7 +42,7 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Live()) if (!b.started)
                 {
                     b.started = true;
-                    if (Call(b, "Start") is IEnumerator start) StartCoroutine(b, start);
+                    if (Call(b, "Start") is IEnumerator start) StartCoroutine(start);
                 }
             Send("FixedUpdate");
             foreach (GameObject o in objects.ToArray())
@@ -51,7 +51,7 @@ namespace UnityEngine
             foreach (var (a, b) in overlaps.ToArray()) Touching(a, b, "OnTriggerStay");
             Send("Update");
             foreach (Routine r in routines.ToArray())
-                if (routines.Contains(r) && Time.time >= r.due - 0.0001f && (r.wait == null || r.wait.isDone)) Step(r);
+                if (routines.Contains(r) && Time.time >= r.due - 0.0001f) Step(r);
             foreach (Invocation i in invokes.ToArray())
                 while (invokes.Contains(i) && Time.time >= i.due - 0.0001f) { i.due += i.rate; Call(i.owner, i.method); }
             Send("LateUpdate");
@@ -59,11 +59,6 @@ namespace UnityEngine
             Send("OnGUI");
             Time.time += Time.deltaTime;
             if (pendingLevel != null) { string level = pendingLevel; pendingLevel = null; Load(level); }
-        }
-
-        public static void Run(float seconds)
-        {
-            for (int i = 0; i < Math.Max(1, (int)Math.Round(seconds / Time.deltaTime)); i++) Frame();
         }
 
         /// <summary>Sends a physics message to the scripts of both objects, each told of the other's collider.</summary>
@@ -82,12 +77,12 @@ namespace UnityEngine
             Time.time = 0; Application.platform = RuntimePlatform.Android; Screen.width = 1280; Screen.height = 720;
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator body)
+        internal static Coroutine StartCoroutine(IEnumerator body)
         {
-            Routine r = new Routine { owner = owner, body = body };
+            Routine r = new Routine { body = body };
             routines.Add(r);
             Step(r);
-            return new Coroutine { routine = body };
+            return new Coroutine();
         }
 
         static void Step(Routine r)
@@ -96,7 +91,6 @@ namespace UnityEngine
             try { more = r.body.MoveNext(); }
             catch (Exception e) { Report(e); more = false; }
             if (!more) { routines.Remove(r); return; }
-            r.wait = r.body.Current as WWW;
             r.due = Time.time + (r.body.Current is WaitForSeconds w ? w.seconds : Time.deltaTime);
         }
 

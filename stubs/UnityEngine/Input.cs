@@ -3,9 +3,9 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform { WindowsEditor, OSXEditor, WindowsPlayer, Android, IPhonePlayer }
+    public enum RuntimePlatform { WindowsEditor, OSXEditor, Android, IPhonePlayer }
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public enum KeyCode { None, Escape, Space, LeftArrow, RightArrow, UpArrow, DownArrow, Return }
+    public enum KeyCode { None, Escape, Space, LeftArrow, RightArrow, UpArrow, DownArrow }
 
     public struct Touch
     {

@@ -80,7 +80,7 @@ namespace UnityEngine
     {
         internal bool awoken, started;
 
-        public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
+        public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(routine);
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Time.time + time, rate = repeatRate });
         public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
@@ -96,7 +96,7 @@ namespace UnityEngine
         public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position); }
     }
 
-    public class Coroutine { internal IEnumerator routine; }
+    public class Coroutine { }
 
     public class WaitForSeconds
     {
