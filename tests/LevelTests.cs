@@ -113,6 +113,8 @@ public class LevelTests
         Play("scene level_1", "turn Volante 160");
         Assert.Equal(-10, Get<WheelCollider>("FrontLeftWheel").steerAngle, 2);
         Assert.Equal(-10, Get<WheelCollider>("FrontRightWheel").steerAngle, 2);
+        Play("release", "turn Volante -600");
+        Assert.Equal(450 / 16f, Get<WheelCollider>("FrontLeftWheel").steerAngle, 2);
         Play("release", "wait 0.02");
         Assert.Equal(0, Get<WheelCollider>("FrontLeftWheel").steerAngle, 2);
         CamionManejo truck = Get<CamionManejo>("Camion");
