@@ -26,11 +26,10 @@ public class Host
         string[] a = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (a.Length == 0) return true;
         float F(int i) => float.Parse(a[i], System.Globalization.CultureInfo.InvariantCulture);
-        string rest = string.Join(" ", a.Skip(2));
         switch (a[0])
         {
             case "scene": if (Engine.Load(a[1])) Frame(); break;
-            case "pref": PlayerPrefs.SetString(a[1], rest); break;
+            case "pref": PlayerPrefs.SetString(a[1], string.Join(" ", a.Skip(2))); break;
             case "prefs": foreach (var p in PlayerPrefs.values) Console.WriteLine(p.Key + " = " + p.Value); break;
             case "platform": Application.platform = Enum.Parse<RuntimePlatform>(a[1]); break;
             case "screen": Screen.width = (int)F(1); Screen.height = (int)F(2); break;
