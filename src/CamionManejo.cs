@@ -78,6 +78,8 @@ if(palancaCambios.palancaReversa == true)
 // Aplicación torque en reversa
 backLeftWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * pedalAcelerador.forward*-1;
 backRightWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * pedalAcelerador.forward*-1;
+FrontLeftWheel.motorTorque = 0;
+FrontRightWheel.motorTorque = 0;
 
 
 // Limitacion Velocidad en reversa

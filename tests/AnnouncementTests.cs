@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net;
 using UnityEngine;
 using Xunit;
 
@@ -44,5 +45,10 @@ public class AnnouncementTests
         Assert.Equal(675, resim.height, 2);
         Assert.Equal(960 - 210, Get<GUITexture>("Indir").pixelInset.x);
         Assert.Equal(960 + 10, Get<GUITexture>("Kapat").pixelInset.x);
+        IWebProxy online = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9"); // offline: nothing answers there
+        try { host.Do("scene ortala"); }
+        finally { WebRequest.DefaultWebProxy = online; }
+        Assert.Equal("anasayfa", Application.loadedLevelName);
     }
 }

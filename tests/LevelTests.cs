@@ -96,8 +96,9 @@ public class LevelTests
         Assert.Equal(100, Get<WheelCollider>("BackLeftWheel").motorTorque);
         Play("speed 7", "hold PedalAcelerador 0.5");
         Assert.Equal(0, Get<WheelCollider>("BackLeftWheel").motorTorque);
-        Play("speed 2", "tap PalancaCambios", "hold PedalAcelerador 0.5");
+        Play("speed 2", "hold PedalAcelerador", "tap PalancaCambios", "hold PedalAcelerador 0.5");
         Assert.Equal(-100, Get<WheelCollider>("BackRightWheel").motorTorque);
+        Assert.Equal(0, Get<WheelCollider>("FrontRightWheel").motorTorque); // not the last forward torque
         Play("speed 4", "hold PedalAcelerador 0.5");
         Assert.Equal(0, Get<WheelCollider>("BackRightWheel").motorTorque);
         Play("hold PedalFreno 0.5");
