@@ -45,8 +45,8 @@ public void Update () {
 		                	{
 							Vector3 touchPos = touches[i].position;
 
-		                	// Every Began touch on the button toggles it again, so two fingers
-		                	// landing in the same frame hook up and unhook straight away.
+		                	// The first Began touch on the button toggles it; two fingers landing
+		                	// in the same frame toggle it once.
 		                	if ( guiTexture.HitTest (touchPos) && touches[i].phase == TouchPhase.Began)
 		                	{
 		                	if(engancheAcopladoScript.enganchado == travelerispos){
@@ -61,6 +61,7 @@ public void Update () {
 				FarCamera();
 				}
 				}
+				break;
 		
 		                	}
 		                	}

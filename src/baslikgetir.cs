@@ -27,6 +27,10 @@ public class baslikgetir : MonoBehaviour
 		
 		string metin = www.text;
 		string[] kelime2 = metin.Split(","[0]);
+		if (www.error != null || kelime2.Length < 4){
+		Application.LoadLevel("anasayfa");
+		yield break;
+		}
 		
 		baslik.text = kelime2[0];
 		
@@ -67,10 +71,10 @@ public class baslikgetir : MonoBehaviour
 		
 	   Touch[] touches = Input.touches;
 	   for (int i = 0; i < touches.Length; i++) {
-	      if (indir.guiTexture.HitTest(touches[i].position)) {
+	      if (indir.guiTexture.HitTest(touches[i].position) && touches[i].phase == TouchPhase.Began) {
 	        Application.OpenURL((string)link);
 	      }
-	       if (kapat.guiTexture.HitTest(touches[i].position)) {
+	       if (kapat.guiTexture.HitTest(touches[i].position) && touches[i].phase == TouchPhase.Began) {
 	       loading.active= true;
 	       resim.active=false;
 	       indir.active=false;
