@@ -15,15 +15,13 @@ NearCamera();
 
 public void Update () {
 
-		// This is the value enganchado is compared against, so the tap unhooks when the trailer is
-		// attached and tries to hook it otherwise.
-		bool travelerispos = true;
+		// A tap unhooks the trailer when it is attached and tries to hook it otherwise.
 
 		// Only the Windows editor uses the mouse. Every other platform, including the macOS
 		// editor, takes touches here.
 		if(Application.platform == RuntimePlatform.WindowsEditor){
 			if ( Input.GetMouseButtonDown(0) &&guiTexture.HitTest (Input.mousePosition) ){
-				if(engancheAcopladoScript.enganchado == travelerispos){
+				if(engancheAcopladoScript.enganchado){
 				truckScript.AttachedTrailer = false;
 				engancheAcopladoScript.Desenganchar();
 				NearCamera();
@@ -49,7 +47,7 @@ public void Update () {
 		                	// in the same frame toggle it once.
 		                	if ( guiTexture.HitTest (touchPos) && touches[i].phase == TouchPhase.Began)
 		                	{
-		                	if(engancheAcopladoScript.enganchado == travelerispos){
+		                	if(engancheAcopladoScript.enganchado){
 				truckScript.AttachedTrailer = false;
 				engancheAcopladoScript.Desenganchar();
 				NearCamera();
