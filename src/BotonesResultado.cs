@@ -14,7 +14,6 @@ public void Update () {
 			// carries over when a level loads.
 			if ( Input.GetMouseButtonDown(0) &&guiTexture.HitTest (Input.mousePosition) ){
 				if(tipoBoton == Boton.menu){
-					SmoothFollow cameracontroller = cameramain.GetComponent<SmoothFollow>();
 			SmoothFollow.takip=false;
 			SmoothFollow.baglimi=false;
 			
@@ -22,7 +21,6 @@ public void Update () {
 				}
 				if(tipoBoton == Boton.repetir){
 				LevelManager.gameEnded=false;
-					SmoothFollow cameracontroller2 = cameramain.GetComponent<SmoothFollow>();
 			SmoothFollow.takip=false;
 			SmoothFollow.baglimi=false;
 					Application.LoadLevel(Application.loadedLevelName);
@@ -32,7 +30,6 @@ public void Update () {
 					// This picks the next level by name, for example nextLevel 3 gives "level_3".
 					// The loading scene reads the name from GameManager.levelToLoad.
 					GameManager.levelToLoad = "level_" + LevelManager.nextLevel;
-						SmoothFollow cameracontroller3 = cameramain.GetComponent<SmoothFollow>();
 			SmoothFollow.takip=false;
 			SmoothFollow.baglimi=false;
 		            Application.LoadLevel("loading");
@@ -51,7 +48,6 @@ public void Update () {
 		                	{
 		                
 		                	if(tipoBoton == Boton.menu){
-						SmoothFollow cameracontroller4 = cameramain.GetComponent<SmoothFollow>();
 			SmoothFollow.takip=false;
 			SmoothFollow.baglimi=false;
 					// The "carpma" preference is written only on the touch path, with 1 for menu
@@ -61,7 +57,6 @@ public void Update () {
 					}
 					if(tipoBoton == Boton.repetir){
 						LevelManager.gameEnded=false;
-						SmoothFollow cameracontroller5 = cameramain.GetComponent<SmoothFollow>();
 			SmoothFollow.takip=false;
 			SmoothFollow.baglimi=false;
 					PlayerPrefs.SetInt("carpma",2);
@@ -70,7 +65,6 @@ public void Update () {
 					if(tipoBoton == Boton.siguiente){
 					LevelManager.gameEnded=false;
 						GameManager.levelToLoad = "level_" + LevelManager.nextLevel;
-						SmoothFollow cameracontroller6 = cameramain.GetComponent<SmoothFollow>();
 			SmoothFollow.takip=false;
 			SmoothFollow.baglimi=false;
 			PlayerPrefs.SetInt("carpma",1);
