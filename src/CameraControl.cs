@@ -16,9 +16,8 @@ public void Update(){
 
 // The alpha is reset to 0.32 every frame before the press check, so the pressed look only lasts
 // while the button is held.
-float baseAlpha = 0.32f;
 Color baseColor = guiTexture.color;
-baseColor.a = baseAlpha;
+baseColor.a = 0.32f;
 guiTexture.color = baseColor;
 
 if(Application.platform == RuntimePlatform.WindowsEditor ||Application.platform == RuntimePlatform.OSXEditor){
@@ -26,9 +25,8 @@ if(Application.platform == RuntimePlatform.WindowsEditor ||Application.platform 
 	// GetMouseButton keeps firing while held, so a left or right press keeps turning the camera
 	// target at 90 degrees per second for as long as it is down.
 	if ( Input.GetMouseButton(0) &&guiTexture.HitTest (Input.mousePosition) ){
-        float rt = 0.35f;
         Color pressedColor = guiTexture.color;
-        pressedColor.a = rt;
+        pressedColor.a = 0.35f;
         guiTexture.color = pressedColor;
             if(direction == Directions.izquierda){
                 cameraTarget.active = true;
@@ -71,9 +69,8 @@ if(Application.platform == RuntimePlatform.WindowsEditor ||Application.platform 
 		                	if ( guiTexture.HitTest (touchPos)) 
 		                	{
 		                	
-		                	float rt2 = 0.4f;
         Color touchedColor = guiTexture.color;
-        touchedColor.a = rt2;
+        touchedColor.a = 0.4f;
         guiTexture.color = touchedColor;
             if(direction == Directions.izquierda){
                 cameraTarget.active = true;

@@ -39,14 +39,14 @@ public void OnGUI(){
 	else if(tik==2){
 		cameramain.active=true;
 		camerayukari.active=false;
-		SmoothFollow cameramode2 = cameramain.GetComponent<SmoothFollow>();
+		SmoothFollow cameramode = cameramain.GetComponent<SmoothFollow>();
 		// In the low view, the takip follow stays off while baglimi is set, and is on otherwise.
 		if(SmoothFollow.baglimi==true)
 			SmoothFollow.takip=false;
 			else
 			SmoothFollow.takip=true;
-			cameramode2.height=3.2f;
-			cameramode2.distance=12;
+			cameramode.height=3.2f;
+			cameramode.distance=12;
 			tik=0;
 		
 	}
