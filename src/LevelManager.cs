@@ -4,9 +4,6 @@ using UnityEngine;
 [System.Serializable]
 public class LevelManager : MonoBehaviour
 {
-    public virtual void Main()
-    {
-    }
     [System.NonSerialized]
     public static bool requireTrailerToWin = false; 
     public GameObject GUIGameControls;
@@ -89,9 +86,9 @@ public class LevelManager : MonoBehaviour
         // The scene name must contain an underscore followed by an integer, as in "Level_7"; the
         // part after the first underscore is parsed, so a name without it throws here and the
         // results panel is already shown with nothing saved.
-        int str= int.Parse((LevelId(Application.loadedLevelName)));
+        int levelNumber= int.Parse(LevelId(Application.loadedLevelName));
         // Scene suffixes are 1-based, so finishing "Level_7" gives nextLevel 8.
-        nextLevel =   str + 1;
+        nextLevel =   levelNumber + 1;
         gameEnded = true;
         // Thresholds are checked highest first, so timeFor3Stars should be at least timeFor2Stars;
         // if it is lower, any time reaching it never gets to the two-star branch.
@@ -99,7 +96,7 @@ public class LevelManager : MonoBehaviour
         {
             // The suffix is converted back to a 0-based index, so suffix 1 writes "level1star";
             // suffixes outside 1 to 25 match no branch and save no stars.
-            int tempLevel = str  - 1;
+            int tempLevel = levelNumber  - 1;
             if (tempLevel == 0)
             {
                 // The star count is stored as a string and overwrites any earlier result, so
@@ -276,7 +273,7 @@ public class LevelManager : MonoBehaviour
         else if(time >= timeFor2Stars)
         {
             
-            int tempLevel = str - 1;
+            int tempLevel = levelNumber - 1;
           
             if (tempLevel == 0)
             {
@@ -451,7 +448,7 @@ public class LevelManager : MonoBehaviour
         {
             // Any win below timeFor2Stars, including one with a single second left, still earns
             // one star.
-            int tempLevel  = str - 1;
+            int tempLevel  = levelNumber - 1;
             if(tempLevel==0)
             {
                 PlayerPrefs.SetString("level1star" ,  "1");
@@ -739,17 +736,6 @@ public class LevelManager : MonoBehaviour
    // per frame, so the dialog is redrawn for as long as it stays true.
    if (this.karar == true) {
   
-       string mesaj;
-    mesaj = "\nARE YOU SURE YOU WANT TO\n MAIN MENU ?";
-   
-   string yes;
-   yes= "YES";
-    string no;
-    		no = "NO";
-    string level;
-    		// The YES button loads the scene with this name, so it must match a scene in the build
-    		// settings.
-    		level = "anasayfa";//mainmenu
 
    
    GUI.color = Color.white;
@@ -759,16 +745,16 @@ public class LevelManager : MonoBehaviour
 		GUI.Box (new Rect (Screen.width /2f - Screen.width/7.2f, Screen.height/2 - Screen.height / 4.4f ,Screen.width/3f ,Screen.height/2.3f), string.Empty);
 		 GUI.Box (new Rect (Screen.width /2f - Screen.width/7.2f, Screen.height/2 - Screen.height / 4.4f ,Screen.width/3f ,Screen.height/2.3f), string.Empty);
     GUI.Box (new Rect (Screen.width /2f - Screen.width/7.2f, Screen.height/2 - Screen.height / 4.4f ,Screen.width / 3f,Screen.height/2.3f), string.Empty);
-		GUI.Box (new Rect (Screen.width /2f - Screen.width/7.2f, Screen.height/2 - Screen.height / 4.4f , Screen.width / 3f,Screen.height/2.3f ), mesaj);
+		GUI.Box (new Rect (Screen.width /2f - Screen.width/7.2f, Screen.height/2 - Screen.height / 4.4f , Screen.width / 3f,Screen.height/2.3f ), "\nARE YOU SURE YOU WANT TO\n MAIN MENU ?");
               GUI.color = Color.white;
-  if (GUI.Button(new Rect( Screen.width /2f - Screen.width/9,Screen.height/2 - Screen.height/12 ,Screen.width/3.55f ,Screen.height/7.9f  ), yes)){
+  if (GUI.Button(new Rect( Screen.width /2f - Screen.width/9,Screen.height/2 - Screen.height/12 ,Screen.width/3.55f ,Screen.height/7.9f  ), "YES")){
   
     // Leaving this way does not stop the clock or set gameEnded; those values are reset only when
-    // the next LevelManager runs Start.
-    Application.LoadLevel(level);
+    // the next LevelManager runs Start. The scene name must match a scene in the build settings.
+    Application.LoadLevel("anasayfa");
   }
 
-  if (GUI.Button(new Rect( Screen.width /2f - Screen.width/9,Screen.height/2 + Screen.height/17 ,Screen.width/3.55f  ,Screen.height/7.9f  ), no)) {
+  if (GUI.Button(new Rect( Screen.width /2f - Screen.width/9,Screen.height/2 + Screen.height/17 ,Screen.width/3.55f  ,Screen.height/7.9f  ), "NO")) {
   
     this.karar = false;
 
@@ -839,10 +825,9 @@ public class LevelManager : MonoBehaviour
     }
     public virtual string LevelId(string name)
     {
-        // The separator is the first character of the string "_", giving a char overload of Split.
-        var split = name.Split(("_")[(0)]);
+        var split = name.Split('_');
         // Only the text between the first and second underscore is returned, so "Level_3_b" yields
         // "3".
-        return split[(1)];
+        return split[1];
     }
 }

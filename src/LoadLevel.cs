@@ -4,9 +4,6 @@ using UnityEngine;
 [System.Serializable]
 public class LoadLevel : MonoBehaviour
 {
-    public virtual void Main()
-    {
-    }
     public GUIText txt;
     public string levelToLoad;
     public virtual void Start()
