@@ -9,8 +9,8 @@ public class baslikgetir : MonoBehaviour
 	public GUITexture indir;
 	public GUITexture resim;
 	public GUIText loading;
-	public object link;
-	public object resimurl;
+	public string link;
+	public string resimurl;
 	public Texture2D oyla;
 
 	public IEnumerator Start () {
@@ -26,24 +26,24 @@ public class baslikgetir : MonoBehaviour
 		yield return www;
 		
 		string metin = www.text;
-		string[] kelime2 = metin.Split(","[0]);
-		if (www.error != null || kelime2.Length < 4){
+		string[] kelimeler = metin.Split(',');
+		if (www.error != null || kelimeler.Length < 4){
 		Application.LoadLevel("anasayfa");
 		yield break;
 		}
 		
-		baslik.text = kelime2[0];
+		baslik.text = kelimeler[0];
 		
-		if (kelime2[3]=="kapat"){
+		if (kelimeler[3]=="kapat"){
 			Application.LoadLevel("anasayfa");
 		}
-		else if (kelime2[3]=="oyla"){
+		else if (kelimeler[3]=="oyla"){
 			indir.texture=oyla;
 			baslik.text="Please support us by giving 5 stars";
 		}
 		
-		resimurl = kelime2[1];
-		link = kelime2[2];
+		resimurl = kelimeler[1];
+		link = kelimeler[2];
 		StartCoroutine (resimdoldur());
 		}
 		
@@ -52,29 +52,29 @@ public class baslikgetir : MonoBehaviour
 	}
 
 	public void Update () {
-		Rect resimInset = resim.guiTexture.pixelInset;
+		Rect resimInset = resim.pixelInset;
 		resimInset.x = Screen.width/2 - resimInset.width/2;
 		resimInset.y = Screen.height/2 - resimInset.height/2 + 10;
 		resimInset.width = Screen.width/1.55f;
 		resimInset.height = Screen.height/1.6f;
-		resim.guiTexture.pixelInset = resimInset;
+		resim.pixelInset = resimInset;
 		
-		Rect indirInset = indir.guiTexture.pixelInset;
+		Rect indirInset = indir.pixelInset;
 		indirInset.x = Screen.width/2 - (10+ indirInset.width) ;
-		indir.guiTexture.pixelInset = indirInset;
+		indir.pixelInset = indirInset;
 		
-		Rect kapatInset = kapat.guiTexture.pixelInset;
+		Rect kapatInset = kapat.pixelInset;
 		kapatInset.x = Screen.width/2 + 10;
-		kapat.guiTexture.pixelInset = kapatInset;
+		kapat.pixelInset = kapatInset;
 		
 		
 		
 	   Touch[] touches = Input.touches;
 	   for (int i = 0; i < touches.Length; i++) {
-	      if (indir.guiTexture.HitTest(touches[i].position) && touches[i].phase == TouchPhase.Began) {
-	        Application.OpenURL((string)link);
+	      if (indir.HitTest(touches[i].position) && touches[i].phase == TouchPhase.Began) {
+	        Application.OpenURL(link);
 	      }
-	       if (kapat.guiTexture.HitTest(touches[i].position) && touches[i].phase == TouchPhase.Began) {
+	       if (kapat.HitTest(touches[i].position) && touches[i].phase == TouchPhase.Began) {
 	       loading.active= true;
 	       resim.active=false;
 	       indir.active=false;
@@ -87,9 +87,9 @@ public class baslikgetir : MonoBehaviour
 	}
 
 	public IEnumerator resimdoldur(){
-	WWW www = new WWW((string)resimurl);
+	WWW www = new WWW(resimurl);
 	       yield return www;
-	       resim.guiTexture.texture=www.texture;
+	       resim.texture=www.texture;
 	       loading.active= false;
 	       resim.active=true;
 	       indir.active=true;

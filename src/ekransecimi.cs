@@ -7,9 +7,7 @@ public class ekransecimi : MonoBehaviour
 
 	public void Start () {
 
-	float ekrangenislik = Screen.width;
-
-	if (ekrangenislik>700){
+	if (Screen.width>700){
 	buyuk.active=true;
 	kucuk.active=false;
 	}
