@@ -9,7 +9,7 @@ public class FPSInputController : MonoBehaviour
 	// Use this for initialization
 	public void Awake()
 	{
-		motor = GetComponent(typeof(CharacterMotor)) as CharacterMotor;
+		motor = GetComponent<CharacterMotor>();
 	}
 	
 	// Update is called once per frame
