@@ -62,7 +62,6 @@ namespace UnityEngine
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
         public bool active { get => gameObject.active; set => gameObject.active = value; }
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public GUITexture guiTexture => GetComponent<GUITexture>();
         public Rigidbody rigidbody => GetComponent<Rigidbody>();
         public AudioSource audio => GetComponent<AudioSource>();
