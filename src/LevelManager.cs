@@ -736,7 +736,6 @@ public class LevelManager : MonoBehaviour
    // per frame, so the dialog is redrawn for as long as it stays true.
    if (this.karar == true) {
   
-
    
    GUI.color = Color.white;
  
