@@ -16,7 +16,6 @@ NearCamera();
 public void Update () {
 
 		// A tap unhooks the trailer when it is attached and tries to hook it otherwise.
-
 		// Only the Windows editor uses the mouse. Every other platform, including the macOS
 		// editor, takes touches here.
 		if(Application.platform == RuntimePlatform.WindowsEditor){
